@@ -265,7 +265,7 @@ namespace CtrNet_v
                     IAsyncResult result = TCP.BeginConnect(mvarCnt_IP, mvarCnt_PortNo, null, null);
                     result.AsyncWaitHandle.WaitOne(Timing, true);
 
-                    if (result.IsCompleted == false)
+                    if (result.IsCompleted == false || TCP.Connected == false)
                     {
                         TCP.Close(); // 失敗した場合はソケットを閉じる
                         this.mvarConnectState = false;
@@ -525,7 +525,7 @@ namespace CtrNet_v
         public void EraseFunction(string Address, int EType, int Timing)
         {
             byte[] Command = new byte[] {0x07,
-                                         0x57, 0x53, 0x30, 0x30,
+                                         0x46, 0x45, 0x30, 0x30,
                                          0x00, 0x00, 0x00, 0x00, 
                                          0x00, 0x00,
                                          0x47, 0x0D ,0x0A };
@@ -603,6 +603,9 @@ namespace CtrNet_v
 
             Command[9] = Convert.ToByte(0x30 + Convert.ToInt32(ZZ.Substring(0, 4), 2));
             Command[10] = Convert.ToByte(0x30 + Convert.ToInt32(ZZ.Substring(4, 4), 2));
+
+            Command[11] = Convert.ToByte(Legal ? 0x31 : 0x30);
+            Command[12] = Convert.ToByte(AllTimePass ? 0x31 : 0x30);
 
             FF = FF.PadRight(64, Convert.ToChar("0"));
             for (int i = 0; i < FF.Length / 4; i++)
@@ -792,7 +795,7 @@ namespace CtrNet_v
         public void ReceiveData(string Address, int Timing)
         {
             byte[] Command = new byte[] {0x05,
-                                         0x44, 0x4F, 0x30, 0x30};
+                                         0x44, 0x45, 0x30, 0x30};
 
             byte[] aryAddress = System.Text.Encoding.Default.GetBytes(Address);
             Array.ConstrainedCopy(aryAddress, 0, Command, 3, aryAddress.Length);
