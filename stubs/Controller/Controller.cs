@@ -42,13 +42,13 @@ namespace CtrNet_v.Stubs
         {
             this.Listener = new TcpListener(IPAddress.Loopback, PortNo);
             this.Listener.Start();
-            Task.Run(() => this.ListenTCP());
+            Task.Factory.StartNew(this.ListenTCP, TaskCreationOptions.LongRunning);
 
             if (SerialDevice != null)
             {
                 this.Serial = new SerialPort(SerialDevice, 9600, Parity.None, 8, StopBits.One);
                 this.Serial.Open();
-                Task.Run(() => this.ListenSerial());
+                Task.Factory.StartNew(this.ListenSerial, TaskCreationOptions.LongRunning);
             }
         }
 
