@@ -151,6 +151,7 @@ namespace CtrNet_v.Tests
                 finally
                 {
                     Cable.Kill();
+                    Directory.Delete(Folder, true);
                 }
             }
         }
