@@ -30,10 +30,6 @@ namespace CtrNet_v.Example
             Device.ShowEvent += (Events, tResult) => Console.WriteLine("{0}: {1}", Events, tResult);
 
             Device.Connect();
-            if (Device.ConnectMode == 1)
-            {
-                Device.DisConnect(); // 每個命令自行開啟連接埠
-            }
 
             DateTime Now = DateTime.Now;
             Device.Firmware(Address, 500);

@@ -297,6 +297,7 @@ namespace CtrNet_v
                     if (!objSerial.IsOpen)
                     {
                         objSerial.Open();
+                        objSerial.Close(); // 每個命令自行開啟連接埠
                         this.mvarConnectState = true;
                         if (ConnectSucceed != null)
                             ConnectSucceed();
@@ -923,11 +924,13 @@ namespace CtrNet_v
                     Array.ConstrainedCopy(data, 0, TT, Aut - data.Length, data.Length);
                 }
 
-                GetBufferData(ComMode, TT, marEventLog);
+                if (GetBufferData != null)
+                    GetBufferData(ComMode, TT, marEventLog);
             }
             else
             {
-                ShowEvent(marEventLog, "timed out");
+                if (ShowEvent != null)
+                    ShowEvent(marEventLog, "timed out");
             }
         }
         #endregion
@@ -1011,7 +1014,7 @@ namespace CtrNet_v
                 if (Num > 0)
                 {
                     Byte[] Read = new Byte[this.PgSocket.ReceiveBufferSize];
-                    this.PgSocket.Receive(Read, Read.Length, SocketFlags.None);
+                    Num = this.PgSocket.Receive(Read, Read.Length, SocketFlags.None);
                  
                     for (int i = 0; i < Num; i++)
                     {

@@ -138,8 +138,9 @@ namespace CtrNet_v.Tests
 
                     this.Client.Connect();
                     Assert.True(this.Client.ConnectState);
-                    Assert.True(this.Client.DisConnect());
-                    Assert.False(this.Client.ConnectState);
+                    // Connect 只檢查連接埠，不佔用它 (每個命令自行開啟)
+                    string Port = new FileInfo(HostEnd).ResolveLinkTarget(true).FullName;
+                    Assert.DoesNotContain(Port, Directory.GetFiles("/proc/self/fd").Select(Fd => new FileInfo(Fd).LinkTarget));
 
                     this.Client.EraseFunction("07", 3, Timing);
                     this.Answered("FE", "EraseFunction", "07 46 45 30 37 30 30 31 39 00 00 47 0D 0A");
@@ -147,6 +148,9 @@ namespace CtrNet_v.Tests
                     this.Answered("DE", "ReceiveData", "05 44 45 30 37");
                     this.Client.AcsGroup("07", "12", "01011100", true, false, "1100001100000001", Timing);
                     this.Answered("VM", "AcsGroup", "13 56 4D 30 37 30 30 31 32 35 3C 31 30 0C 03 00 01 00 00 00 00 00 00 00 00 00 00 00 00 47 47 47 47 47 47 47 0A");
+
+                    Assert.True(this.Client.DisConnect());
+                    Assert.False(this.Client.ConnectState);
                 }
                 finally
                 {
@@ -292,6 +296,19 @@ namespace CtrNet_v.Tests
         #endregion
 
         #region Error paths
+        [Fact]
+        public void NoHandlerSubscribed_TimedOutAndAnswered()
+        {
+            Devices Bare = new Devices();
+            Bare.CheckCI("07", Timing);
+
+            Bare.Cnt_IP = "127.0.0.1";
+            Bare.Cnt_PortNo = this.Device.PortNo;
+            Bare.OpenDoor("07", Timing);
+
+            Assert.Equal(Convert.FromHexString("06444F3037"), this.Device.LastFrame);
+        }
+
         [Fact]
         public void DeviceThatNeverAnswers_TimedOut()
         {
