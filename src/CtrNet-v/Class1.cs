@@ -61,7 +61,7 @@ namespace CtrNet_v
         /// <summary>
         /// Member Variable of Event Log
         /// </summary>
-        private string marEventLog = string.Empty;
+        private string mvarEventLog = string.Empty;
 
         /// <summary>
         /// Member Variable of the Device Server IP
@@ -874,7 +874,7 @@ namespace CtrNet_v
         /// <param name="Timing"></param>
         private void SendCommand(Byte[] m_Command, string RAD, string ComMode, string EventLog, int Timing)
         {
-            marEventLog = EventLog;
+            mvarEventLog = EventLog;
 
             byte[] aryAddress = System.Text.Encoding.Default.GetBytes(RAD);
             Array.ConstrainedCopy(aryAddress, 0, m_Command, 3, 2);
@@ -902,14 +902,14 @@ namespace CtrNet_v
 
             if (this.TCPResponseList.Count > 0)
             {
-                int aaa = 0;
+                int TotalLength = 0;
                 for (int x = 0; x < this.TCPResponseList.Count; x++)
                 {
-                    aaa += this.TCPResponseList[x].ToList().Count();
+                    TotalLength += this.TCPResponseList[x].ToList().Count();
                 }
-                Byte[] TT = new Byte[aaa];
+                Byte[] FeedBack = new Byte[TotalLength];
 
-                int Aut = 0;
+                int Copied = 0;
                 for (int x = 0; x < TCPResponseList.Count; x++)
                 {
                     List<byte> aBytes = new List<byte>();
@@ -920,17 +920,17 @@ namespace CtrNet_v
                     {
                         data[i] = Convert.ToByte(aBytes[i]);
                     }
-                    Aut += data.Length;
-                    Array.ConstrainedCopy(data, 0, TT, Aut - data.Length, data.Length);
+                    Copied += data.Length;
+                    Array.ConstrainedCopy(data, 0, FeedBack, Copied - data.Length, data.Length);
                 }
 
                 if (GetBufferData != null)
-                    GetBufferData(ComMode, TT, marEventLog);
+                    GetBufferData(ComMode, FeedBack, mvarEventLog);
             }
             else
             {
                 if (ShowEvent != null)
-                    ShowEvent(marEventLog, "timed out");
+                    ShowEvent(mvarEventLog, "timed out");
             }
         }
         #endregion
