@@ -608,7 +608,7 @@ namespace CtrNet_v
             Command[11] = Convert.ToByte(Legal ? 0x31 : 0x30);
             Command[12] = Convert.ToByte(AllTimePass ? 0x31 : 0x30);
 
-            FF = FF.PadRight(64, Convert.ToChar("0"));
+            FF = FF.PadRight(64, '0');
             for (int i = 0; i < FF.Length / 4; i++)
             {
                 string Bits = FF.Substring(i * 4, 4);
@@ -731,7 +731,7 @@ namespace CtrNet_v
                 Mode = "W";
             }
 
-            byte[] aryData = System.Text.Encoding.Default.GetBytes("BC" + Address + Mode + Counter.PadLeft(5, Convert.ToChar("0")) + "G");
+            byte[] aryData = System.Text.Encoding.Default.GetBytes("BC" + Address + Mode + Counter.PadLeft(5, '0') + "G");
             Array.ConstrainedCopy(aryData, 0, Command, 1, aryData.Length);
 
             this.SendCommand(Command, Address, "BC", "Setting_Counter", Timing);
@@ -832,7 +832,7 @@ namespace CtrNet_v
             }
             else
             {
-                Count = GetCount.ToString().PadLeft(5, Convert.ToChar("0")); 
+                Count = GetCount.ToString().PadLeft(5, '0'); 
             }
             byte[] aryCount = System.Text.Encoding.Default.GetBytes(Count);
             Array.ConstrainedCopy(aryCount, 0, Command, 6, aryCount.Length);
@@ -856,10 +856,10 @@ namespace CtrNet_v
             int Sum = 0;
             for (int i = Offset; i < Offset + Count; i++)
             {
-                Sum = Sum ^ Convert.ToInt32(Command[i]);
+                Sum = Sum ^ Command[i];
             }
 
-            return Convert.ToString(Sum, 16).PadLeft(2, Convert.ToChar("0")).ToUpper();
+            return Convert.ToString(Sum, 16).PadLeft(2, '0').ToUpper();
         }
         #endregion
 
@@ -905,21 +905,14 @@ namespace CtrNet_v
                 int TotalLength = 0;
                 for (int x = 0; x < this.TCPResponseList.Count; x++)
                 {
-                    TotalLength += this.TCPResponseList[x].ToList().Count();
+                    TotalLength += this.TCPResponseList[x].Length;
                 }
                 Byte[] FeedBack = new Byte[TotalLength];
 
                 int Copied = 0;
                 for (int x = 0; x < TCPResponseList.Count; x++)
                 {
-                    List<byte> aBytes = new List<byte>();
-                    aBytes = this.TCPResponseList[x].ToList();
-
-                    Byte[] data = new Byte[aBytes.Count()];
-                    for (int i = 0; i < aBytes.Count; i++)
-                    {
-                        data[i] = Convert.ToByte(aBytes[i]);
-                    }
+                    Byte[] data = this.TCPResponseList[x];
                     Copied += data.Length;
                     Array.ConstrainedCopy(data, 0, FeedBack, Copied - data.Length, data.Length);
                 }
@@ -971,7 +964,7 @@ namespace CtrNet_v
                     this.PgSocket.Disconnect(true);// 如果嘗試失敗則停止連線設備
                     this.PgSocket.Close();
                     System.Threading.Thread.Sleep(50);
-                    throw new Exception(ex.Message.ToString());
+                    throw new Exception(ex.Message);
                 }
                 if (timeout == 0)
                     System.Threading.Thread.Sleep(100000);
@@ -1112,7 +1105,7 @@ namespace CtrNet_v
                 {
                     string Feedback = this.PgSerial.ReadExisting();
 
-                    Byte[] str = System.Text.Encoding.Default.GetBytes(Feedback.ToCharArray());
+                    Byte[] str = System.Text.Encoding.Default.GetBytes(Feedback);
                     for (int i = 0; i < str.Length; i++)
                     {
                         aBytes.Add(str[i]); // 依序將串列資料放入aBytes
