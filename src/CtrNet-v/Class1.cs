@@ -3,7 +3,6 @@ namespace CtrNet_v
     #region Import the required namespaces
     using System;
     using System.Collections.Generic;
-    using System.Linq;
     using System.Net;
     using System.Net.Sockets;
     using System.IO;
